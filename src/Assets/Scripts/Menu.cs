@@ -1,0 +1,25 @@
+using UnityEngine;
+
+using UnityEngine.SceneManagement;
+
+public class Menu : MonoBehaviour
+{   
+    // Start is called before the first frame update
+    void Start()
+    {
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        if(Input.GetKeyDown(KeyCode.Space))
+        {
+            SceneManager.LoadScene("Level One");
+        }
+    }
+
+    public void LoadLevel(){
+        SceneManager.LoadScene("Level One");
+    }
+
+}
