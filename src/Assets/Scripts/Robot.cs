@@ -23,8 +23,7 @@ public class Robot : MonoBehaviour
     void Start()
     {
         startingPosition = transform.position;
-        Vector2 velocity = new Vector2(0, yForce);
-        rigidbody2D.AddForce(velocity);
+        rigidbody2D.AddForce(new Vector2(0, yForce));
     }
 
     // Update is called once per frame
@@ -32,8 +31,7 @@ public class Robot : MonoBehaviour
     {
         if (Input.GetKeyDown(KeyCode.Space) || Input.GetKeyDown(KeyCode.Mouse0))
         {
-            Vector2 velocity = new Vector2(0, yForce);
-            rigidbody2D.AddForce(velocity);
+            rigidbody2D.AddForce(new Vector2(0, yForce));
             bouncingSound.Play();
         }
 
